@@ -32,9 +32,8 @@ public class writeBoard : MonoBehaviour
             }
             Debug.Log("drawing");
 
-            // Caps the pieces on the board. Because the check is <= 200, up to 201 pieces can
-            // exist.
-            if (AppManager.gameManagerSingleton.craies.Count <= 200)
+            // Caps the pieces on the board at 200.
+            if (AppManager.gameManagerSingleton.craies.Count < 200)
             {
                 GameObject go = Instantiate(AppManager.gameManagerSingleton.craie, mousePos, Quaternion.identity, writeRect);
                 AppManager.gameManagerSingleton.craies.Add(go);
