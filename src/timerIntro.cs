@@ -9,12 +9,12 @@ public class timerIntro : MonoBehaviour
 	// Start is called before the first frame update
     void Start()
     {
-        StartCoroutine("test");
+        StartCoroutine("LoadTitleSceneAfterDelay");
     }
         /// <summary>
         /// Waits three seconds of scaled time, then replaces this scene with TitleScene.
         /// </summary>
-        IEnumerator test()
+        IEnumerator LoadTitleSceneAfterDelay()
     {
         yield return new WaitForSeconds(3);
         SceneManager.LoadScene("TitleScene");
